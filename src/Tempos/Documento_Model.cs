@@ -35,11 +35,9 @@ namespace Model.Tempos {
             this.TipoDoc = "";
             this.NumDoc = 0;
             this.Quilometros = "";
-            // These strings have a three-digit day and depend on how DateTime.Parse handles them
-            // under the current culture; if parsing fails, constructing the model throws.
-            this.DtEntrada = DateTime.Parse("1980-01-001");
-            this.DtSaida = DateTime.Parse("1980-01-001");
-            this.DtPrevistaEntrega = DateTime.Parse("1980-01-001");
+            this.DtEntrada = DateTime.Parse("1980-01-01");
+            this.DtSaida = DateTime.Parse("1980-01-01");
+            this.DtPrevistaEntrega = DateTime.Parse("1980-01-01");
             this.ResumoServicosEfectuar = "";
             this.TotalLiquido = 0;
             this.Linhas = new List<LinhaGenerica_Model>();

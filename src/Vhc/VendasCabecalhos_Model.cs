@@ -29,7 +29,7 @@ namespace Model.Vhc {
         public string teChassi { get; set; }
         public DateTime dhData_Matricula { get; set; }
         public bool loAutorizo_Transmissao_Dados { get; set; }
-        public List<Linhas_Model> linhasDocumento { get; set; }
+        public List<VendasLinhasServicos_Model> linhasDocumento { get; set; }
 
         /// <summary>
         /// The defaults give every string an empty value and every date a fixed placeholder so a
