@@ -19,7 +19,7 @@ namespace Model.Vendas {
             this.inDocumento_Numero = 0;
             // This date string is read with the current culture, so whether it parses depends on
             // the machine's day and month order.
-            this.dhData_Emissao = System.DateTime.Parse("01-01-1980");
+            this.dhData_Emissao = DateTime.Parse("01-01-1980");
             this.byTipo = 0;
             this.teNome = "";
         }
